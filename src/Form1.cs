@@ -1,7 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Net;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
+using Newtonsoft.Json;
+using Term_Extractor.Properties;
 
 namespace Term_Extractor
 {
@@ -327,6 +335,118 @@ namespace Term_Extractor
 			{
 				this.length = value;
 			}
+		}
+	}
+
+    public partial class Form1 : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Form1()
+		{
+			this.InitializeComponent();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void button1_Click(object sender, EventArgs e)
+		{
+			if (string.IsNullOrWhiteSpace(this.textBox1.Text))
+			{
+				MessageBox.Show("Please enter the text to extract terms from.");
+				return;
+			}
+			List<Record> records = new List<Record>();
+			Dictionary<string, Record> byTerm = new Dictionary<string, Record>();
+			foreach (string line in this.textBox1.Lines)
+			{
+				if (string.IsNullOrWhiteSpace(line))
+				{
+					continue;
+				}
+				string reply = this.Post(new Tencent_NLP_Post { Flag = 2, Text = line });
+				Tencent_NLP_Response response = JsonConvert.DeserializeObject<Tencent_NLP_Response>(reply);
+				if (response == null || response.Response == null || response.Response.PosTokens == null)
+				{
+					MessageBox.Show(reply);
+					return;
+				}
+				foreach (PosToken token in response.Response.PosTokens)
+				{
+					if (!token.Pos.StartsWith("n", StringComparison.Ordinal))
+					{
+						continue;
+					}
+					Record record;
+					if (byTerm.TryGetValue(token.Word, out record))
+					{
+						record.Occurrence++;
+					}
+					else
+					{
+						record = new Record { Term = token.Word, Context = line, Occurrence = 1 };
+						byTerm.Add(token.Word, record);
+						records.Add(record);
+					}
+				}
+			}
+			this.dataGridView1.DataSource = records.OrderByDescending(r => r.Occurrence).ToList();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string Post(Tencent_NLP_Post post)
+		{
+			string payload = JsonConvert.SerializeObject(post);
+			Uri endpoint = new Uri(Settings.Default.Endpoint);
+			long timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			using (WebClient client = new WebClient())
+			{
+				client.Encoding = Encoding.UTF8;
+				client.Headers.Add("Content-Type", "application/json; charset=utf-8");
+				client.Headers.Add("X-TC-Action", "LexicalAnalysis");
+				client.Headers.Add("X-TC-Version", "2019-04-08");
+				client.Headers.Add("X-TC-Timestamp", timestamp.ToString(CultureInfo.InvariantCulture));
+				client.Headers.Add("Authorization", Authorization(Settings.Default.SecretId, Settings.Default.SecretKey, endpoint.Authority, timestamp, payload));
+				return client.UploadString(endpoint, "POST", payload);
+			}
+		}
+
+		/// <summary>
+		/// The TC3-HMAC-SHA256 signature of a LexicalAnalysis post, signing the content-type and host headers.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static string Authorization(string secretId, string secretKey, string host, long timestamp, string payload)
+		{
+			string date = DateTimeOffset.FromUnixTimeSeconds(timestamp).UtcDateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+			string scope = date + "/nlp/tc3_request";
+			string request = "POST\n/\n\ncontent-type:application/json; charset=utf-8\nhost:" + host + "\n\ncontent-type;host\n" + Hex(Sha256(payload));
+			string toSign = "TC3-HMAC-SHA256\n" + timestamp + "\n" + scope + "\n" + Hex(Sha256(request));
+			byte[] key = Hmac(Encoding.UTF8.GetBytes("TC3" + secretKey), date);
+			key = Hmac(key, "nlp");
+			key = Hmac(key, "tc3_request");
+			return "TC3-HMAC-SHA256 Credential=" + secretId + "/" + scope + ", SignedHeaders=content-type;host, Signature=" + Hex(Hmac(key, toSign));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static byte[] Sha256(string text)
+		{
+			using (SHA256 sha = SHA256.Create())
+			{
+				return sha.ComputeHash(Encoding.UTF8.GetBytes(text));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static byte[] Hmac(byte[] key, string text)
+		{
+			using (HMACSHA256 hmac = new HMACSHA256(key))
+			{
+				return hmac.ComputeHash(Encoding.UTF8.GetBytes(text));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static string Hex(byte[] bytes)
+		{
+			return BitConverter.ToString(bytes).Replace("-", "").ToLowerInvariant();
 		}
 	}
 

@@ -30,5 +30,41 @@ namespace Term_Extractor.Properties
 			// threads are serialized on one lock.
 			defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings());
 		}
+
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("")]
+		public string SecretId
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["SecretId"];
+			}
+		}
+
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("")]
+		public string SecretKey
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["SecretKey"];
+			}
+		}
+
+		[global::System.Configuration.ApplicationScopedSettingAttribute()]
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		[global::System.Configuration.DefaultSettingValueAttribute("https://nlp.tencentcloudapi.com/")]
+		public string Endpoint
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["Endpoint"];
+			}
+		}
 	}
 }
